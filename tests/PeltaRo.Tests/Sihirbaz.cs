@@ -16,12 +16,18 @@ namespace PeltaRo.Tests
     {
         public readonly Wizart Form = new Wizart();
 
-        public Sihirbaz(string programConfig = null, string icerik = null)
+        static readonly string[] ConfigDosyalari = { "TaltetecPosWin.exe.config", "Toyaplus.exe.config" };
+        // The config files as run.sh copied them into the program folder, before any test changes them.
+        static readonly string[] Asillari = ConfigDosyalari.Select(d => File.ReadAllText(ProgramKlasoru(d))).ToArray();
+
+        public Sihirbaz(bool configVar = true, string sifre = "peltaro")
         {
-            foreach (var dosya in new[] { "TaltetecPosWin.exe.config", "Toyaplus.exe.config" })
-                File.Delete(ProgramKlasoru(dosya));
-            if (programConfig != null)
-                File.WriteAllText(ProgramKlasoru(programConfig), icerik);
+            for (int i = 0; i < ConfigDosyalari.Length; i++)
+            {
+                File.Delete(ProgramKlasoru(ConfigDosyalari[i]));
+                if (configVar)
+                    File.WriteAllText(ProgramKlasoru(ConfigDosyalari[i]), Asillari[i].Replace("Password=peltaro", "Password=" + sifre));
+            }
             Form.Show();
             Application.DoEvents();
         }
@@ -29,6 +35,24 @@ namespace PeltaRo.Tests
         public static string ProgramKlasoru(string dosya)
         {
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dosya);
+        }
+
+        /// <summary>Writes an .xlsx file with EPPlus: each sheet a name, a header row and its rows.</summary>
+        public static string ExcelYaz(params (string ad, string[][] satirlar)[] sayfalar)
+        {
+            string yol = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            using (var paket = new OfficeOpenXml.ExcelPackage(new FileInfo(yol)))
+            {
+                foreach (var sayfa in sayfalar)
+                {
+                    var ws = paket.Workbook.Worksheets.Add(sayfa.ad);
+                    for (int r = 0; r < sayfa.satirlar.Length; r++)
+                        for (int c = 0; c < sayfa.satirlar[r].Length; c++)
+                            ws.Cells[r + 1, c + 1].Value = sayfa.satirlar[r][c];
+                }
+                paket.Save();
+            }
+            return yol;
         }
 
         public BaseWizardPage Sayfa => Form.wControl.SelectedPage;

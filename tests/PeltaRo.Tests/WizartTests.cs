@@ -1,4 +1,7 @@
 using PeltaRo.UserControls;
+using System;
+using System.Data;
+using System.Linq;
 using Xunit;
 
 namespace PeltaRo.Tests
@@ -17,15 +20,65 @@ namespace PeltaRo.Tests
             }
         }
 
-        [Fact]
-        public void WithoutConfigFileNextShowsNoDataAndBlocksNext()
+        [Theory]
+        [InlineData(false, "peltaro")]
+        [InlineData(true, "yanlis")]
+        public void WithoutConfigFileOrWithWrongPasswordNextShowsNoDataAndBlocksNext(bool configVar, string sifre)
         {
-            using (var s = new Sihirbaz())
+            using (var s = new Sihirbaz(configVar, sifre))
             {
                 s.Ileri();
                 Assert.Equal("TaltetecPos Datası Yok.....", s.Sayfa.Text);
                 Assert.False(Util.baglantiVar);
                 Assert.False(s.Sayfa.AllowNext);
+            }
+        }
+
+        [Theory]
+        [InlineData(false, "TaltetecPos", "Miktar.miktar StokBarkod.barkod StokBirim.alis_fiyat StokBirim.birim stok.ad stok.kod", "Bakiye.Bakiye Cari.ad Cari.kod Cari.telefon")]
+        [InlineData(true, "TaltetecPlus", "Miktar.miktar stok.ad stok.kod stok_barkod.barkod stok_birim.birim stok_fiyat.fiyat", "Bakiye.Bakiye cari.ad cari.kod cariadres.adres carimusterikart.kart_no caritelefon.telefon")]
+        public void NextConnectsToTheChosenProgramAndGivesItsFields(bool ikinci, string program, string stokAlanlari, string cariAlanlari)
+        {
+            using (var s = new Sihirbaz())
+            {
+                if (ikinci)
+                    s.Bul<UProgram>().rbTaltetecPlus.PerformClick();
+                s.Ileri();
+                Assert.True(Util.baglantiVar);
+                Assert.Equal(program + " Datasına Bağlandı.....", s.Sayfa.Text);
+                Assert.Equal(stokAlanlari, Alanlar("Stok"));
+                Assert.Equal(cariAlanlari, Alanlar("Cari"));
+            }
+        }
+
+        static string Alanlar(string tur)
+        {
+            return string.Join(" ", Util.TabloAlanDoldur(tur).Rows.Cast<DataRow>()
+                .Select(r => r["TABLE_NAME"] + "." + r["COLUMN_NAME"]).OrderBy(a => a, StringComparer.Ordinal));
+        }
+
+        [Fact]
+        public void ExcelPageListsSheetsLoadsTheChosenOneAndStaysWithoutRowsOrType()
+        {
+            using (var s = new Sihirbaz())
+            {
+                s.Ileri();
+                s.Ileri();
+                var excelSayfasi = s.Sayfa;
+                var uExcel = s.Bul<UExcel>(excelSayfasi);
+                s.Ileri();
+                Assert.Same(excelSayfasi, s.Sayfa);
+
+                uExcel.DosyaAc(Sihirbaz.ExcelYaz(
+                    ("Bos", new[] { new[] { "x" } }),
+                    ("Urunler", new[] { new[] { "Kod", "Ad" }, new[] { "K1", "Kalem" }, new[] { "K2", "Silgi" } })));
+                Assert.Equal(new[] { "Bos", "Urunler" }, uExcel.cmbSayfa.Items.Cast<string>());
+                uExcel.cmbSayfa.SelectedIndex = 1;
+                Assert.Equal(2, uExcel.dgvExcel.Rows.Count);
+                Assert.Equal("Silgi", uExcel.excelData.Rows[1]["Ad"]);
+                s.Ileri();
+                Assert.Same(excelSayfasi, s.Sayfa);
+                Assert.True(uExcel.aktif);
             }
         }
     }
