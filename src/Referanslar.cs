@@ -8,7 +8,7 @@ namespace PeltaRo
     public class Stok
     {
         public long stokid { get; set; }
-        public long stokbirimid { get; set; }
+        public long? stokbirimid { get; set; }
         public string barkod { get; set; }
         public string kod { get; set; }
         public decimal miktar { get; set; }

@@ -1,21 +1,28 @@
+using System.Collections.Generic;
 using System.Data;
 
 namespace PeltaRo.UserControls
 {
     /// <summary>
-    /// Transfers the customer records of the Excel sheet.
+    /// Transfers the customer records of the Excel sheet; a row's Bakiye becomes its opening balance.
     /// </summary>
-    public partial class UCari : System.Windows.Forms.UserControl
+    public partial class UCari : UAktarim
     {
-        public bool aktif = false;
-        public int referance = 7;
-        public DataTable excelData;
-        public string tur;
-        public UCari(DataTable excelData, string tur)
+        public UCari(DataTable excelData, string tur) : base(excelData, tur)
         {
             this.InitializeComponent();
-            this.excelData = excelData;
-            this.tur = tur;
+            referance = 7;
+        }
+
+        protected override void AcilisKaydiYaz(Dictionary<string, long> idler, decimal deger)
+        {
+            bool ilkProgram = Util.AktifProgram == 1;
+            var cari = new Cari { cariid = idler[ilkProgram ? "Cari" : "cari"], bakiye = deger };
+            Ekle(ilkProgram ? "CariHareket" : "cari_hareket", new Dictionary<string, object>
+            {
+                { ilkProgram ? "cari" : "cari_id", cari.cariid },
+                { "tutar", cari.bakiye }
+            });
         }
     }
 }

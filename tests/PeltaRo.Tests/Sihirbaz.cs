@@ -1,4 +1,5 @@
 using DevExpress.XtraWizard;
+using PeltaRo.UserControls;
 using System;
 using System.IO;
 using System.Linq;
@@ -53,6 +54,36 @@ namespace PeltaRo.Tests
                 paket.Save();
             }
             return yol;
+        }
+
+        /// <summary>
+        /// From the welcome page to the transfer page of a sheet of the given type.
+        /// </summary>
+        public T AktarimSayfasi<T>(bool ikinciProgram, string tur, string[][] satirlar) where T : UAktarim
+        {
+            if (ikinciProgram)
+                Bul<UProgram>().rbTaltetecPlus.PerformClick();
+            Ileri();
+            Ileri();
+            var uExcel = Bul<UExcel>(Sayfa);
+            uExcel.DosyaAc(ExcelYaz((tur, satirlar)));
+            uExcel.cmbTur.SelectedItem = tur;
+            Ileri();
+            return Bul<T>(Sayfa);
+        }
+
+        /// <summary>
+        /// Maps the fields as "tablo.alan=Kolon" (a column of the sheet) or "tablo.alan:deger" (a default).
+        /// </summary>
+        public static void Esle(UAktarim aktarim, string eslemeler)
+        {
+            foreach (var esleme in eslemeler.Split(' '))
+            {
+                var parca = esleme.Split('=', ':');
+                var satir = aktarim.dgvAlanlar.Rows.Cast<DataGridViewRow>()
+                    .Single(r => r.Cells["TABLE_NAME"].Value + "." + r.Cells["COLUMN_NAME"].Value == parca[0]);
+                satir.Cells[esleme.Contains("=") ? "ExcelKolon" : "Varsayilan"].Value = parca[1];
+            }
         }
 
         public BaseWizardPage Sayfa => Form.wControl.SelectedPage;
