@@ -10,8 +10,8 @@ export TDS_PORT="${TDS_PORT:-14330}"
 kur() {
     local eksik=""
     [ -e /usr/lib/mono/4.5/System.Xml.Linq.dll ] || eksik="$eksik mono-complete"
-    command -v Xvfb >/dev/null || eksik="$eksik xvfb xauth"
-    [ -d /usr/lib/postgresql ] || eksik="$eksik postgresql"
+    command -v Xvfb >/dev/null && command -v xauth >/dev/null || eksik="$eksik xvfb xauth"
+    ls /usr/lib/postgresql/*/bin/postgres >/dev/null 2>&1 || eksik="$eksik postgresql"
     if [ -n "$eksik" ]; then
         apt-get update -q
         DEBIAN_FRONTEND=noninteractive apt-get install -y -q $eksik

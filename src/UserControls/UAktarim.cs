@@ -35,13 +35,9 @@ namespace PeltaRo.UserControls
         /// </summary>
         static readonly string[] AcilisAlanlari = { "Miktar", "Bakiye" };
 
-        public UAktarim()
+        public UAktarim(DataTable excelData, string tur)
         {
             this.InitializeComponent();
-        }
-
-        public UAktarim(DataTable excelData, string tur) : this()
-        {
             this.excelData = excelData;
             this.tur = tur;
             if (excelData == null)

@@ -43,8 +43,9 @@ namespace PeltaRo.UserControls
                 return null;
             var config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = yol }, ConfigurationUserLevel.None);
             // machine.config adds its own entries (LocalSqlServer under Mono): only the file's own counts.
+            var makine = ConfigurationManager.ConnectionStrings.Cast<ConnectionStringSettings>().Select(c => c.Name).ToList();
             var ayar = config.ConnectionStrings.ConnectionStrings.Cast<ConnectionStringSettings>()
-                .LastOrDefault(c => c.ElementInformation.Source == null || Path.GetFullPath(c.ElementInformation.Source) == yol);
+                .FirstOrDefault(c => !makine.Contains(c.Name));
             if (ayar == null)
                 return null;
             var baglanti = new SqlConnection(ayar.ConnectionString);
