@@ -90,13 +90,7 @@ namespace PeltaRo.Tests
 
         public T Bul<T>(Control ust = null) where T : Control
         {
-            foreach (Control c in (ust ?? Form).Controls)
-            {
-                var bulunan = c as T ?? Bul<T>(c);
-                if (bulunan != null)
-                    return bulunan;
-            }
-            return null;
+            return Tumu(ust ?? Form).OfType<T>().FirstOrDefault();
         }
 
         public void Ileri()
