@@ -125,8 +125,8 @@ namespace DevExpress.XtraWizard
 
         public List<BaseWizardPage> Pages { get; } = new List<BaseWizardPage>();
         public bool ShowBackButton { get; set; } = true;
-        public Image Image { get { return pbResim.Image; } set { pbResim.Image = value; } }
-        public ImageLayout ImageLayout { get; set; }
+        public Image Image { get { return pbResim.BackgroundImage; } set { pbResim.BackgroundImage = value; } }
+        public ImageLayout ImageLayout { get { return pbResim.BackgroundImageLayout; } set { pbResim.BackgroundImageLayout = value; } }
         public string NextText { get { return btnIleri.Text; } set { btnIleri.Text = value; } }
         public string PreviousText { get { return btnGeri.Text; } set { btnGeri.Text = value; } }
         public string FinishText { get { return btnSon.Text; } set { btnSon.Text = value; } }
