@@ -46,7 +46,7 @@ namespace PeltaRo
                         .GroupBy(cell => cell.Start.Row)
                         .ToList();
 
-            var types = groups.Skip(1).First().Select(rcell => rcell.Value.GetType()).ToList();
+            var types = groups.Skip(1).First().Select(rcell => rcell.Value?.GetType()).ToList();
             var colnames = groups.First().Select((hcell, idx) => new { Name = hcell.Value.ToString(), index = idx }).Where(o => tprops.Select(p => p.Name).Contains(o.Name)).ToList();
             var rowvalues = groups.Skip(1).Select(cg => cg.Select(c => c.Value).ToList());
             var query = rowvalues.Select(row =>
@@ -55,14 +55,14 @@ namespace PeltaRo
                 colnames.ForEach(colname =>
                 {
                     var val = row[colname.index];
-                    var type = types[colname.index];
+                    var type = types[colname.index] ?? val?.GetType();
                     var prop = tprops.First(p => p.Name == colname.Name);
 
                     if (type == typeof(double))
                     {
                         if (!string.IsNullOrWhiteSpace(val?.ToString()))
                         {
-                            var doubleValue = (double)val;
+                            var doubleValue = Convert.ToDouble(val);
                             if (prop.PropertyType == typeof(int))
                                 prop.SetValue(tnew, (int)doubleValue);
                             else if (prop.PropertyType == typeof(double))
@@ -94,27 +94,22 @@ namespace PeltaRo
                 }
                 var ws = pck.Workbook.Worksheets[selectedIndex];
                 var tbl = new System.Data.DataTable();
-                try
+                if (ws.Dimension == null)
+                    return tbl;
+                for (int col = 1; col <= ws.Dimension.End.Column; col++)
                 {
-                    if (ws.Dimension == null)
-                        return tbl;
-                    foreach (var firstRowCell in ws.Cells[1, 1, 1, ws.Dimension.End.Column])
+                    tbl.Columns.Add(hasHeader ? ws.Cells[1, col].Text : $"Column {col}");
+                }
+                var startRow = hasHeader ? 2 : 1;
+                for (int rowNum = startRow; rowNum <= ws.Dimension.End.Row; rowNum++)
+                {
+                    var wsRow = ws.Cells[rowNum, 1, rowNum, ws.Dimension.End.Column];
+                    var row = tbl.Rows.Add();
+                    foreach (var cell in wsRow)
                     {
-                        tbl.Columns.Add(hasHeader ? firstRowCell.Text : $"Column {firstRowCell.Start.Column}");
-                    }
-                    var startRow = hasHeader ? 2 : 1;
-                    for (int rowNum = startRow; rowNum <= ws.Dimension.End.Row; rowNum++)
-                    {
-                        var wsRow = ws.Cells[rowNum, 1, rowNum, ws.Dimension.End.Column];
-                        var row = tbl.Rows.Add();
-                        foreach (var cell in wsRow)
-                        {
-                            row[cell.Start.Column - 1] = cell.Text;
-                        }
+                        row[cell.Start.Column - 1] = cell.Text;
                     }
                 }
-
-                catch { }
                 return tbl;
             }
         }

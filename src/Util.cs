@@ -67,9 +67,15 @@ namespace PeltaRo
                     sql = "SELECT TABLE_NAME,COLUMN_NAME,DATA_TYPE,'' as ExcelKolon,'' as Varsayilan FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME IN (" + tablo + ") AND COLUMN_NAME NOT IN('id','aciklama_id','e_fatura_tip','gecikmis_bakiye_durum_tip','hizli_satis_carisi','stok_tnm_fiyat_id','tnm_parabirim_id','limit_durum_tip','vade_tip','update_time','cari_id','adres_id','') union select 'Bakiye' as TABLE_NAME,'Bakiye' as COLUMN_NAME,'decimal' as DATA_TYPE,'' as ExcelKolon,'' as Varsayilan ORDER BY TABLE_NAME,COLUMN_NAME";
                 }
                 plusCon.Open();
-                SqlDataAdapter da = new SqlDataAdapter(sql, plusCon);
-                da.Fill(dt);
-                plusCon.Close();
+                try
+                {
+                    SqlDataAdapter da = new SqlDataAdapter(sql, plusCon);
+                    da.Fill(dt);
+                }
+                finally
+                {
+                    plusCon.Close();
+                }
             }
             return dt;
         }
@@ -140,16 +146,28 @@ namespace PeltaRo
             if (AktifProgram == 1)
             {
                 Poscon.Open();
-                SqlDataAdapter da = new SqlDataAdapter("SELECT " + alanlar + " FROM " + tablo, Poscon);
-                da.Fill(dt);
-                Poscon.Close();
+                try
+                {
+                    SqlDataAdapter da = new SqlDataAdapter("SELECT " + alanlar + " FROM " + tablo, Poscon);
+                    da.Fill(dt);
+                }
+                finally
+                {
+                    Poscon.Close();
+                }
             }
             else if (AktifProgram == 2)
             {
                 plusCon.Open();
-                SqlDataAdapter da = new SqlDataAdapter("SELECT " + alanlar + " FROM " + tablo, plusCon);
-                da.Fill(dt);
-                plusCon.Close();
+                try
+                {
+                    SqlDataAdapter da = new SqlDataAdapter("SELECT " + alanlar + " FROM " + tablo, plusCon);
+                    da.Fill(dt);
+                }
+                finally
+                {
+                    plusCon.Close();
+                }
             }
             return dt;
         }
@@ -160,16 +178,28 @@ namespace PeltaRo
             if (AktifProgram == 1)
             {
                 Poscon.Open();
-                SqlDataAdapter da = new SqlDataAdapter(sql, Poscon);
-                da.Fill(dt);
-                Poscon.Close();
+                try
+                {
+                    SqlDataAdapter da = new SqlDataAdapter(sql, Poscon);
+                    da.Fill(dt);
+                }
+                finally
+                {
+                    Poscon.Close();
+                }
             }
             else if (AktifProgram == 2)
             {
                 plusCon.Open();
-                SqlDataAdapter da = new SqlDataAdapter(sql, plusCon);
-                da.Fill(dt);
-                plusCon.Close();
+                try
+                {
+                    SqlDataAdapter da = new SqlDataAdapter(sql, plusCon);
+                    da.Fill(dt);
+                }
+                finally
+                {
+                    plusCon.Close();
+                }
             }
             return dt;
         }
@@ -204,6 +234,7 @@ namespace PeltaRo
                 catch
                 {
                     Poscon.Close();
+                    throw;
                 }
             }
             else if (AktifProgram == 2)
@@ -219,6 +250,7 @@ namespace PeltaRo
                 catch
                 {
                     plusCon.Close();
+                    throw;
                 }
             }
             return id;
@@ -228,44 +260,72 @@ namespace PeltaRo
             if (AktifProgram == 1)
             {
                 Poscon.Open();
-                foreach (var sql in sqllist)
+                SqlTransaction islem = Poscon.BeginTransaction();
+                try
                 {
-                    if (sql.Contains("SCOPE_IDENTITY"))
+                    foreach (var sql in sqllist)
                     {
-                        SqlCommand cmd = new SqlCommand(sql, Poscon);
-                        FOREGENKEY = cmd.ExecuteScalar().ToString();
+                        if (sql.Contains("SCOPE_IDENTITY"))
+                        {
+                            SqlCommand cmd = new SqlCommand(sql, Poscon, islem);
+                            FOREGENKEY = cmd.ExecuteScalar().ToString();
+                        }
+                        else
+                        {
+                            SqlCommand cmd = new SqlCommand(sql.Replace("FOREGENKEY", FOREGENKEY), Poscon, islem);
+                            cmd.ExecuteNonQuery();
+                        }
                     }
-                    else
-                    {
-                        SqlCommand cmd = new SqlCommand(sql.Replace("FOREGENKEY", FOREGENKEY), Poscon);
-                        cmd.ExecuteNonQuery();
-                    }
+                    islem.Commit();
                 }
-                Poscon.Close();
+                catch
+                {
+                    islem.Rollback();
+                    throw;
+                }
+                finally
+                {
+                    Poscon.Close();
+                }
             }
             else if (AktifProgram == 2)
             {
                 plusCon.Open();
-                foreach (var sql in sqllist)
+                SqlTransaction islem = plusCon.BeginTransaction();
+                try
                 {
-                    if (sql.Contains("SCOPE_IDENTITY"))
+                    foreach (var sql in sqllist)
                     {
-                        SqlCommand cmd = new SqlCommand(sql, plusCon);
-                        FOREGENKEY = cmd.ExecuteScalar().ToString();
+                        if (sql.Contains("SCOPE_IDENTITY"))
+                        {
+                            SqlCommand cmd = new SqlCommand(sql, plusCon, islem);
+                            FOREGENKEY = cmd.ExecuteScalar().ToString();
+                        }
+                        else
+                        {
+                            SqlCommand cmd = new SqlCommand(sql.Replace("FOREGENKEY", FOREGENKEY), plusCon, islem);
+                            cmd.ExecuteNonQuery();
+                        }
                     }
-                    else
-                    {
-                        SqlCommand cmd = new SqlCommand(sql.Replace("FOREGENKEY", FOREGENKEY), plusCon);
-                        cmd.ExecuteNonQuery();
-                    }
+                    islem.Commit();
                 }
-                plusCon.Close();
+                catch
+                {
+                    islem.Rollback();
+                    throw;
+                }
+                finally
+                {
+                    plusCon.Close();
+                }
             }
         }
+        static GetErrorIconEventHandler hataIkonu;
         public static void UyariHataMesajiVer(System.Windows.Forms.Control c, string message, bool uyari)
         {
-
-            DXErrorProvider.GetErrorIcon += (e =>
+            // Only the latest call's handler stays on the static event.
+            DXErrorProvider.GetErrorIcon -= hataIkonu;
+            hataIkonu = (e =>
             {
                 Image img = Properties.Resources.uyari;
                 if (!uyari) img = Properties.Resources.hata;
@@ -274,6 +334,7 @@ namespace PeltaRo
                     e.ErrorIcon = img;
                 }
             });
+            DXErrorProvider.GetErrorIcon += hataIkonu;
             dxErrorProvider.SetError(c, message, ErrorType.User1);
 
         }

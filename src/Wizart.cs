@@ -95,6 +95,7 @@ namespace PeltaRo
                     control.rbTaltetecPos_Click(null,null);
                     if (Util.baglantiVar)
                     {
+                        wSayfa1.AllowNext = true;
                         wSayfa1.Text = uProgram.rbTaltetecPos.Text+" Datasına Bağlandı.....";
                     }
                     else

@@ -41,9 +41,21 @@ namespace PeltaRo.UserControls
                 cmbSayfa.SelectedIndex = 0;
         }
 
+        /// <summary>
+        /// A sheet that can't be read, such as one with the same header twice, leaves the grid empty
+        /// and its error is shown.
+        /// </summary>
         private void cmbSayfa_SelectedIndexChanged(object sender, EventArgs e)
         {
-            excelData = Excel.GetDataTableFromExcel(dosyaYolu, true, cmbSayfa.SelectedIndex);
+            try
+            {
+                excelData = Excel.GetDataTableFromExcel(dosyaYolu, true, cmbSayfa.SelectedIndex);
+            }
+            catch (Exception ex)
+            {
+                excelData = null;
+                MessageBox.Show(ex.Message);
+            }
             dgvExcel.DataSource = excelData;
         }
     }

@@ -1,6 +1,7 @@
 // Stand-in for SQL Server (not the real server): listens on 127.0.0.1 at the port that the setting
-// TDS_PORT gives, speaks the part of TDS 7.4 that Mono's SqlClient uses, and hands each SQL batch or
-// sp_executesql call on to PostgreSQL (PGHOST, PGPORT) with the login's user, password and database.
+// TDS_PORT gives, speaks the part of TDS 7.4 that Mono's SqlClient uses, and hands each SQL batch,
+// sp_executesql call and transaction request on to PostgreSQL (PGHOST, PGPORT) with the login's user,
+// password and database.
 using System.Buffers.Binary;
 using System.Globalization;
 using System.Net;
@@ -50,6 +51,8 @@ class Oturum
                     Gonder(Calistir(Encoding.Unicode.GetString(veri, Oku32(veri, 0), veri.Length - Oku32(veri, 0)), null));
                 else if (tip == 0x03)
                     Rpc(veri);
+                else if (tip == 0x0E)
+                    Gonder(Islem(Oku16(veri, Oku32(veri, 0))));
                 else if (tip == 0x06)
                     Gonder(Done(0xFD, 0x0020, 0));
             }
@@ -194,6 +197,29 @@ class Oturum
             ? new NpgsqlParameter(d.Item1, NpgsqlDbType.Unknown) { Value = d.Item2 ?? DBNull.Value }
             : new NpgsqlParameter(d.Item1, d.Item2)).ToList();
         Gonder(Calistir((string)degerler[0].Item2, parametreler));
+    }
+
+    /// <summary>
+    /// A transaction manager request, begin (5), commit (7) or rollback (8), run on PostgreSQL and
+    /// told back as ENVCHANGE 8, 9 or 10 with the session's one transaction descriptor.
+    /// </summary>
+    byte[] Islem(int istek)
+    {
+        using (var komut = new NpgsqlCommand(istek == 5 ? "BEGIN" : istek == 7 ? "COMMIT" : "ROLLBACK", pg))
+            komut.ExecuteNonQuery();
+        var w = new BinaryWriter(new MemoryStream());
+        Uzunluklu(w, 0xE3, y =>
+        {
+            y.Write((byte)(istek == 5 ? 8 : istek == 7 ? 9 : 10));
+            if (istek != 5)
+                y.Write((byte)0);
+            y.Write((byte)8);
+            y.Write(1L);
+            if (istek == 5)
+                y.Write((byte)0);
+        });
+        w.Write(Done(0xFD, 0, 0));
+        return ((MemoryStream)w.BaseStream).ToArray();
     }
 
     /// <summary>Reads a parameter's TYPE_INFO and value.</summary>

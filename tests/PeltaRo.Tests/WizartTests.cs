@@ -2,6 +2,7 @@ using PeltaRo.UserControls;
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace PeltaRo.Tests
@@ -71,7 +72,7 @@ namespace PeltaRo.Tests
 
                 uExcel.DosyaAc(Sihirbaz.ExcelYaz(
                     ("Bos", new[] { new[] { "x" } }),
-                    ("Urunler", new[] { new[] { "Kod", "Ad" }, new[] { "K1", "Kalem" }, new[] { "K2", "Silgi" } })));
+                    ("Urunler", new[] { new[] { "Kod", null, "Ad" }, new[] { "K1", "x", "Kalem" }, new[] { "K2", "y", "Silgi" } })));
                 Assert.Equal(new[] { "Bos", "Urunler" }, uExcel.cmbSayfa.Items.Cast<string>());
                 uExcel.cmbSayfa.SelectedIndex = 1;
                 Assert.Equal(2, uExcel.dgvExcel.Rows.Count);
@@ -79,6 +80,23 @@ namespace PeltaRo.Tests
                 s.Ileri();
                 Assert.Same(excelSayfasi, s.Sayfa);
                 Assert.True(uExcel.aktif);
+
+                // A sheet with the same header twice shows its error in a box, which is closed here.
+                Form kutu = null;
+                var zamanlayici = new Timer { Interval = 50, Enabled = true };
+                zamanlayici.Tick += (o, a) =>
+                {
+                    var acik = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != s.Form);
+                    if (acik != null)
+                    {
+                        kutu = acik;
+                        acik.Close();
+                    }
+                };
+                uExcel.DosyaAc(Sihirbaz.ExcelYaz(("Cift", new[] { new[] { "Kod", "Kod" } })));
+                zamanlayici.Dispose();
+                Assert.NotNull(kutu);
+                Assert.Equal(0, uExcel.dgvExcel.Rows.Count);
             }
         }
     }
