@@ -76,7 +76,7 @@ namespace PeltaRo.UserControls
             this.rbExcel.TabStop = true;
             this.rbExcel.Text = "Excel Dosyasından Aktarma ";
             this.rbExcel.UseVisualStyleBackColor = false;
-            this.rbExcel.CheckedChanged += new System.EventHandler(this.rbEzcel_CheckedChanged);
+            this.rbExcel.CheckedChanged += new System.EventHandler(this.rbExcel_CheckedChanged);
             // 
             // rbData
             // 

@@ -40,7 +40,7 @@ namespace PeltaRo.UserControls
             rbText.Checked = true;
         }
 
-        private void rbEzcel_CheckedChanged(object sender, EventArgs e)
+        private void rbExcel_CheckedChanged(object sender, EventArgs e)
         {
 
         }
