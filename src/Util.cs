@@ -38,7 +38,7 @@ namespace PeltaRo
         {
             string sql = "";
             DataTable dt = new DataTable();
-            if (AktifProgram == 1)
+            if (AktifProgram == (short)Program.TaltetecPos)
             {
                 if (tablo == "Stok")
                 {
@@ -54,7 +54,7 @@ namespace PeltaRo
                 Poscon.Close();
                 da.Fill(dt);
             }
-            else if (AktifProgram == 2)
+            else if (AktifProgram == (short)Program.TaltetecPlus)
             {
                 if (tablo == "Stok")
                 {
@@ -143,7 +143,7 @@ namespace PeltaRo
         public static DataTable GetData(string tablo, string alanlar)
         {
             DataTable dt = new DataTable();
-            if (AktifProgram == 1)
+            if (AktifProgram == (short)Program.TaltetecPos)
             {
                 Poscon.Open();
                 try
@@ -156,7 +156,7 @@ namespace PeltaRo
                     Poscon.Close();
                 }
             }
-            else if (AktifProgram == 2)
+            else if (AktifProgram == (short)Program.TaltetecPlus)
             {
                 plusCon.Open();
                 try
@@ -175,7 +175,7 @@ namespace PeltaRo
         public static DataTable GetData(string sql)
         {
             DataTable dt = new DataTable();
-            if (AktifProgram == 1)
+            if (AktifProgram == (short)Program.TaltetecPos)
             {
                 Poscon.Open();
                 try
@@ -188,7 +188,7 @@ namespace PeltaRo
                     Poscon.Close();
                 }
             }
-            else if (AktifProgram == 2)
+            else if (AktifProgram == (short)Program.TaltetecPlus)
             {
                 plusCon.Open();
                 try
@@ -221,7 +221,7 @@ namespace PeltaRo
         public static string ExecuteScalar(string sql)
         {
             string id = "";
-            if (AktifProgram == 1)
+            if (AktifProgram == (short)Program.TaltetecPos)
             {
                 sql += ";SELECT SCOPE_IDENTITY()";
                 try
@@ -237,7 +237,7 @@ namespace PeltaRo
                     throw;
                 }
             }
-            else if (AktifProgram == 2)
+            else if (AktifProgram == (short)Program.TaltetecPlus)
             {
                 sql += ";SELECT SCOPE_IDENTITY()";
                 try
@@ -257,7 +257,7 @@ namespace PeltaRo
         }
         public static void ExecuteScalar(List<string> sqllist)
         {
-            if (AktifProgram == 1)
+            if (AktifProgram == (short)Program.TaltetecPos)
             {
                 Poscon.Open();
                 SqlTransaction islem = Poscon.BeginTransaction();
@@ -288,7 +288,7 @@ namespace PeltaRo
                     Poscon.Close();
                 }
             }
-            else if (AktifProgram == 2)
+            else if (AktifProgram == (short)Program.TaltetecPlus)
             {
                 plusCon.Open();
                 SqlTransaction islem = plusCon.BeginTransaction();

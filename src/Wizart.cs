@@ -88,7 +88,7 @@ namespace PeltaRo
                 {
                     wSayfa1.Controls.Add(uAktarimAyarlari);
                     AktifControl(uAktarimAyarlari.referance);
-                    Util.AktifProgram = 1;
+                    Util.AktifProgram = (short)Util.Program.TaltetecPos;
                     // The click handler runs on a fresh UProgram so that Util.baglantiVar is set
                     // before it is read below.
                     UProgram control = new UProgram();
@@ -197,9 +197,7 @@ namespace PeltaRo
                 {
                     wSayfa1.Controls.Add(uAktarimAyarlari);
                     AktifControl(uAktarimAyarlari.referance);
-                    // The number 2 marks the second target program. The first program's branch
-                    // uses 1.
-                    Util.AktifProgram = 2;
+                    Util.AktifProgram = (short)Util.Program.TaltetecPlus;
                     UProgram control = new UProgram();
                     control.rbTaltetecPlus_Click(null,null);
                     if (Util.baglantiVar)

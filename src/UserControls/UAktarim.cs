@@ -144,7 +144,7 @@ namespace PeltaRo.UserControls
         /// </summary>
         protected static long Ekle(string tablo, Dictionary<string, object> degerler)
         {
-            var baglanti = Util.AktifProgram == 1 ? Util.Poscon : Util.plusCon;
+            var baglanti = Util.AktifProgram == (short)Util.Program.TaltetecPos ? Util.Poscon : Util.plusCon;
             var adlar = degerler.Keys.ToList();
             var komut = new SqlCommand("INSERT INTO \"" + tablo + "\" (" + string.Join(",", adlar.Select(a => "\"" + a + "\"")) + ") VALUES ("
                 + string.Join(",", adlar.Select((a, i) => "@p" + i)) + ");SELECT SCOPE_IDENTITY()", baglanti);

@@ -16,7 +16,7 @@ namespace PeltaRo.UserControls
 
         protected override void AcilisKaydiYaz(Dictionary<string, long> idler, decimal deger)
         {
-            bool ilkProgram = Util.AktifProgram == 1;
+            bool ilkProgram = Util.AktifProgram == (short)Util.Program.TaltetecPos;
             var cari = new Cari { cariid = idler[ilkProgram ? "Cari" : "cari"], bakiye = deger };
             Ekle(ilkProgram ? "CariHareket" : "cari_hareket", new Dictionary<string, object>
             {

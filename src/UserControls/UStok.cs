@@ -17,7 +17,7 @@ namespace PeltaRo.UserControls
 
         protected override void AcilisKaydiYaz(Dictionary<string, long> idler, decimal deger)
         {
-            bool ilkProgram = Util.AktifProgram == 1;
+            bool ilkProgram = Util.AktifProgram == (short)Util.Program.TaltetecPos;
             var stok = new Stok { stokid = idler["stok"], miktar = deger };
             if (idler.TryGetValue(ilkProgram ? "StokBirim" : "stok_birim", out long birimId))
                 stok.stokbirimid = birimId;

@@ -7,7 +7,7 @@ CREATE ROLE peltaro LOGIN PASSWORD 'peltaro';
 CREATE DATABASE pos_db OWNER peltaro;
 CREATE DATABASE plus_db OWNER peltaro;
 
--- First program (Util.AktifProgram 1).
+-- First program (Util.Program.TaltetecPos).
 \c pos_db
 SET ROLE peltaro;
 CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat);
@@ -19,7 +19,7 @@ CREATE TABLE "Cari" (id serial PRIMARY KEY, kod varchar(50), ad varchar(200), te
 CREATE TABLE "StokHareket" (id serial PRIMARY KEY, stok integer, stok_birim integer, miktar numeric(18,3));
 CREATE TABLE "CariHareket" (id serial PRIMARY KEY, cari integer, tutar numeric(18,2));
 
--- Second program (Util.AktifProgram 2).
+-- Second program (Util.Program.TaltetecPlus).
 \c plus_db
 SET ROLE peltaro;
 CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat);
