@@ -122,7 +122,7 @@ namespace PeltaRo
                         wSayfa2.Controls.Clear();
                         wSayfa2.Controls.Add(uExcel);
                         AktifControl(uExcel.referance);
-                        wSayfa2.Text = "" + uAktarimAyarlari.rbExcel.Text + "";
+                        wSayfa2.Text = uAktarimAyarlari.rbExcel.Text;
                     }
                     else if (uAktarimAyarlari.rbData.Checked)
                     {
@@ -205,13 +205,13 @@ namespace PeltaRo
                         // Set back to true because an earlier failed connection check may have
                         // disabled Next.
                         wSayfa1.AllowNext = true;
-                        wSayfa1.Text = uProgram.rbTaltetecPlus.Text+(" Datasına Bağlandı.....");
+                        wSayfa1.Text = uProgram.rbTaltetecPlus.Text + " Datasına Bağlandı.....";
                         wSayfa1.DescriptionText = "Aktarım Türünü Seçiniz.";
                     }
                         
                     else
                     {
-                        wSayfa1.Text = uProgram.rbTaltetecPlus.Text + (" Datası Yok.....");
+                        wSayfa1.Text = uProgram.rbTaltetecPlus.Text + " Datası Yok.....";
                         wSayfa1.AllowNext = false;
                         MessageBox.Show("Veritabanı Bağlantınızı Kontrol Ediniz.");
                         wSayfa1.DescriptionText = "Devam etmeden önce Toyaplus.exe.config dosyasını program klasörüne kopyalayın.";
@@ -224,7 +224,7 @@ namespace PeltaRo
                         wSayfa2.Controls.Clear();
                         wSayfa2.Controls.Add(uExcel);
                         AktifControl(uExcel.referance);
-                        wSayfa2.Text = "" + uAktarimAyarlari.rbExcel.Text + "";
+                        wSayfa2.Text = uAktarimAyarlari.rbExcel.Text;
                     }
                     else if (uAktarimAyarlari.rbData.Checked)
                     {
