@@ -121,8 +121,7 @@ namespace PeltaRo
                 {
                     pck.Load(stream);
                 }
-                var pages = pck.Workbook.Worksheets.Select(s => s.Name).ToList();
-                return pages;
+                return pck.Workbook.Worksheets.Select(s => s.Name).ToList();
             }
         }
     }
